@@ -167,6 +167,7 @@ public partial class RMScript : RandomMap
         string strActiveState = "true";
 
         // Declare trigger variables.
+        int nMainLoopTrigger = -1;
         int nMoveTrigger = -1;
         int nMainTrigger = -1;
         int spawnArmy = -1;
@@ -219,13 +220,13 @@ public partial class RMScript : RandomMap
         {
             if (bForceArmy)
             {
-                CreateTrigger(strTriggerName + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
+                nMainLoopTrigger = CreateTrigger(strTriggerName + m_CurrentCampIndex + "_TRIGGER_LOOP", false, false, true);
                 TriggerCondition_Timer(19f);
                 TriggerEffect_ArmyMove(playerID, properArmy, strTargetLoc, "true");
             }
 
             nMoveTrigger = CreateTrigger(strTriggerName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
-            TriggerEffect_ArmyMove(playerID, properArmy, strTargetLoc, "true");
+            TriggerEffect_ArmyMove(playerID, properArmy, strTargetLoc, "true", nMainLoopTrigger);
         }
 
         // Main Trigger Setup.

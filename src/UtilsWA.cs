@@ -70,8 +70,12 @@ public partial class RMScript : RandomMap
 		TriggerEffect_ArmyDeploy(playerID, transportArmy, strTransportUnit, spawnConnectors[0], 1, "true");
 		TriggerEffect_FireEvent(nMoveTrigger);
 
+		// --- The first transport at startTime; the loop sends the next ones.
 		CreateTrigger(strTriggerName + m_CurrentCampIndex + "_TRIGGER_START", true, false);
 		TriggerCondition_Timer(startTime);
+		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
+		TriggerEffect_ArmyDeploy(playerID, transportArmy, strTransportUnit, spawnConnectors[0], 1, "true");
+		TriggerEffect_FireEvent(nMoveTrigger);
 		TriggerEffect_FireEvent(nMainTrigger);
 
 		m_CurrentCampIndex++;

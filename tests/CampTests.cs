@@ -27,6 +27,18 @@ public class CampTests
 	}
 
 	[Fact]
+	public void CampInAreaWithForcedArmyMovesItToTheTargetAgainAndAgain()
+	{
+		MapScript.Call("Core_MakeCampInArea", 2, "Ce_Bld_Barracks", "Ce_Inf_Spearman", 0f, 20f, "90,0,90", true,
+			new Class("camps"), new Area("camp", 50f, 50f), 0f, 0f, "", 0f, 0f, false, "", 0, -1);
+		GameMap map = RandomMap.Map;
+
+		MapTrigger loop = MapScript.Fired(map, MapScript.Trigger(map, "UtilsCA_CAMPA_1001_TRIGGER_MOVE"));
+		Assert.Equal(("UtilsCA_CAMPA_1001_TRIGGER_LOOP", true), (loop.Name, loop.Loop));
+		Assert.Equal(new[] { "ArmyMove(2, 0, '90,0,90', 'true', -1)" }, loop.Effects);
+	}
+
+	[Fact]
 	public void CampInAreaWithNoAreaReturnsMinusOneAndMakesNothing()
 	{
 		object result = MapScript.Call("Core_MakeCampInArea", 2, "Ce_Bld_Barracks", "Ce_Inf_Spearman", 30f, 20f, "", false,

@@ -10,11 +10,13 @@ public class WaterAttackTests
 		string questA = MapScript.Loc(map, "Quest_Area_A");
 
 		MapTrigger start = MapScript.Trigger(map, "UtilsWA_TRANSPORT_1001_TRIGGER_START");
-		Assert.Equal(new[] { "Timer(180)" }, start.Conditions);
+		Assert.Equal(new[] { "Timer(180)", "QuestVarCheck('ATTACK_COMPLETE', '==', 0)" }, start.Conditions);
 		MapTrigger spawn = MapScript.Fired(map, start);
 		Assert.True(spawn.Loop);
 		Assert.Equal(new[] { "Timer(58)", "QuestVarCheck('ATTACK_COMPLETE', '==', 0)" }, spawn.Conditions);
 		Assert.Equal("ArmyDeploy(2, 0, 'Ce_Civ_UtilityBoat', '387,0,201', 1, 'true')", spawn.Effects[0]);
+		// The first transport sails at 180 s, not a loop interval later.
+		Assert.Equal(spawn.Effects, start.Effects.GetRange(0, spawn.Effects.Count));
 		MapTrigger move = MapScript.Fired(map, spawn);
 		Assert.Equal(new[] { "ArmyDistanceToPoint(2, 0, '387,0,201', '<', 10)" }, move.Conditions);
 		Assert.StartsWith("ArmyMove(2, 0, '" + questA + "', 'true', ", move.Effects[0]);
